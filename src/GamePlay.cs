@@ -131,7 +131,7 @@ public class GamePlay : MonoBehaviour
 	public void next()
 	{
 		Time.timeScale = 1;
-		Application.LoadLevel ("Level Selection");
+		Application.LoadLevel ("Levels");
 		DropPoint.detectDropPoint = false;
 		WaterFail.waterDetected = false;
 		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
