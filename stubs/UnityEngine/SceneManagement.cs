@@ -73,8 +73,9 @@ namespace UnityEngine.SceneManagement
         /// <summary>
         /// One frame: Awake and Start for scripts not yet started (all before any Update), Update on
         /// active objects, coroutines whose wait is over, then destroys and a requested load.
+        /// Returns whether a scene was loaded.
         /// </summary>
-        public static void Frame(float seconds)
+        public static bool Frame(float seconds)
         {
             Time.deltaTime = seconds * Time.timeScale;
             time += Time.deltaTime;
@@ -103,8 +104,10 @@ namespace UnityEngine.SceneManagement
             }
             routines.RemoveAll(routine => !objects.Contains(routine.owner.gameObject));
             doomed.Clear();
-            if (pending >= 0)
-                Open(pending);
+            if (pending < 0)
+                return false;
+            Open(pending);
+            return true;
         }
 
         internal static void Destroy(Object obj)
