@@ -76,8 +76,9 @@ public static class Game
                     break;
             }
         }
-        catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is InvalidOperationException)
+        catch (Exception e)
         {
+            // The scripts' own exceptions are caught in the player loop; these are a command's.
             Console.WriteLine("cannot do \"" + line.Trim() + "\": " + e.Message);
         }
         bool loaded = SceneManager.Frame(FrameSeconds);
