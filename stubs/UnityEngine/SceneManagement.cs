@@ -93,7 +93,7 @@ namespace UnityEngine.SceneManagement
             foreach (var script in scripts.Where(script => script.started && Live(script)))
                 Call(script, "Update", null);
             foreach (var routine in routines.ToList())
-                if (routines.Contains(routine) && time >= routine.wake - 1e-6)
+                if (time >= routine.wake - 1e-6)
                     Step(routine);
             foreach (var obj in doomed)
             {
@@ -101,8 +101,8 @@ namespace UnityEngine.SceneManagement
                     objects.Remove(gameObject);
                 else if (obj is Component component)
                     component.gameObject.components.Remove(component);
+                routines.RemoveAll(routine => routine.owner == obj || routine.owner.gameObject == obj);
             }
-            routines.RemoveAll(routine => !objects.Contains(routine.owner.gameObject));
             doomed.Clear();
             if (pending < 0)
                 return false;
