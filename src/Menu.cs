@@ -23,9 +23,8 @@ public class Menu : MonoBehaviour {
 	}
 	void Update () {
        
-       // GetKey fires every frame while held, so the panel swap and Paused repeat for each of
-       // those frames.
-       if (Input.GetKey(KeyCode.Escape)){
+       // GetKeyDown fires once a press, so holding the key calls Paused only once.
+       if (Input.GetKeyDown(KeyCode.Escape)){
             exitPanel.SetActive(true);
             buttons.SetActive(false);
         	ADManager.Paused();

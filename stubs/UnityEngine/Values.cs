@@ -87,6 +87,11 @@ namespace UnityEngine
         public static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
+
+        /// <summary>
+        /// The start holds a key for one frame at a time, so that frame is the one it goes down in.
+        /// </summary>
+        public static bool GetKeyDown(KeyCode key) => held.Contains(key);
     }
 
     public static class RenderSettings
