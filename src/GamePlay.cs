@@ -93,8 +93,8 @@ public class GamePlay : MonoBehaviour
 	{
 		Application.LoadLevel (Application.loadedLevel);
 
-		// Plays after LoadLevel is requested; the flags are not cleared here, so a flag still set
-		// would end the reloaded scene straight away.
+		// Plays after LoadLevel is requested. The flags are not cleared here: the reloaded scene's
+		// WaterFail and DropPoint clear them in Start, before this script's first Update.
 		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	
