@@ -21,7 +21,7 @@ public class GamePlay : MonoBehaviour
 
 	public AudioClip click;
 
-	GameObject ausioSource;
+	GameObject audioSource;
 
 	void Start () 
 	{
@@ -29,7 +29,7 @@ public class GamePlay : MonoBehaviour
 
 		// Needs an object named "Click" with an AudioSource in the scene; the button handlers fail
 		// without it.
-		ausioSource = GameObject.Find("Click");
+		audioSource = GameObject.Find("Click");
 
 		// Stored colours 1 to 3 pick carColor[0] to [2] on the second material; 0 or an unset key
 		// keeps the default texture.
@@ -95,7 +95,7 @@ public class GamePlay : MonoBehaviour
 
 		// Plays after LoadLevel is requested. The flags are not cleared here: the reloaded scene's
 		// WaterFail and DropPoint clear them in Start, before this script's first Update.
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	
 	public void pasue()
@@ -106,7 +106,7 @@ public class GamePlay : MonoBehaviour
 		
 		Time.timeScale = 0.01f;
 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 	
 	public void resume()
@@ -117,7 +117,7 @@ public class GamePlay : MonoBehaviour
 		mybuttons.gameObject.SetActive (true);
 		rccbuttons.gameObject.SetActive (true);
 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 
 	}
 
@@ -125,7 +125,7 @@ public class GamePlay : MonoBehaviour
 	{
 		Application.OpenURL ("https://play.google.com/store/apps/developer?id=Sample+Studio");
 
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 
 	public void next()
@@ -134,7 +134,7 @@ public class GamePlay : MonoBehaviour
 		Application.LoadLevel ("Levels");
 		DropPoint.detectDropPoint = false;
 		WaterFail.waterDetected = false;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	}
 
 	public void home()
@@ -143,7 +143,7 @@ public class GamePlay : MonoBehaviour
 		Application.LoadLevel ("Loading");
 		DropPoint.detectDropPoint = false;
 		WaterFail.waterDetected = false;
-		ausioSource.GetComponent<AudioSource> ().PlayOneShot (click);
+		audioSource.GetComponent<AudioSource> ().PlayOneShot (click);
 	
 	}
 }
